@@ -27,7 +27,7 @@ namespace PrintCLI
             PrintDocument printDocument = new PrintDocument();
             printDocument.DefaultPageSettings.Margins = new Margins(int.Parse(margins[0]), int.Parse(margins[1]), int.Parse(margins[2]), int.Parse(margins[3]));
             printDocument.DefaultPageSettings.Landscape = false;
-            printDocument.PrinterSettings.PrinterName = $"FK80 Printer";
+            printDocument.PrinterSettings.PrinterName = "FK80 Printer";
             printDocument.DefaultPageSettings.PaperSize = new PaperSize("CUSTOM", width, height);
             printDocument.PrintPage += new PrintPageEventHandler(PrintPage);
             printDocument.Print();
