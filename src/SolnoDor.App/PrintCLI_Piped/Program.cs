@@ -38,7 +38,7 @@ namespace PrintCLI
         {
             Image img = Image.FromFile(fileNames[pageCount]);
             e.Graphics.DrawImage(img, e.PageSettings.PrintableArea);
-            e.HasMorePages = (pageCount < fileNames.Count - 1) ? true : false;
+            e.HasMorePages = pageCount < fileNames.Count - 1;
             pageCount++;
         }
     }
